@@ -1,0 +1,49 @@
+namespace Chess_Engine.Classses
+{
+    /// <summary>
+    /// Destination-only move; ToString omits the starting point.
+    /// </summary>
+    public class Move
+    {
+        public Point StartingPoint { get; set; }
+        public Point DestinationPoint { get; set; }
+        public MoveType MoveType { get; set; }
+
+        public Move()
+        {
+
+        }
+
+        public Move(int startX, int startY, int destX, int destY)
+        {
+            StartingPoint = new Point(startX, startY);
+            DestinationPoint = new Point(destX, destY);
+        }
+
+        public void GetCoordinates(out int y, out int x)
+        {
+            y = DestinationPoint.Y;
+            x = DestinationPoint.X;
+        }
+
+        /// <summary>
+        /// Coordinates are written row first, as "y;x", which is the same format Piece uses for
+        /// move strings.
+        /// </summary>
+        public string ToString(bool isForCommandSend = false)
+        {
+            if (isForCommandSend)
+                return $"move-({DestinationPoint.Y};{DestinationPoint.X})";
+            else
+                return $"{DestinationPoint.Y};{DestinationPoint.X}";
+        }
+
+        /// <summary>
+        /// Ignores its input and returns an empty Move.
+        /// </summary>
+        public Move FromString(string str)
+        {
+            return new Move();
+        }
+    }
+}

@@ -1,0 +1,198 @@
+using Chess_Engine.Classses;
+using Chess_Engine.Forms;
+using Chess_Engine.Forms.Utils;
+using Chess_Engine.Properties;
+using System.Windows.Forms;
+
+namespace Chess_Engine.Controls
+{
+    public partial class Tile : UserControl
+    {
+        public bool CanEnPassant { get => canEnPassant; set => canEnPassant = value; }
+
+        public Image Image { get => image; set 
+            {
+                image = value;
+                PictureBoxPiece.Image = value;
+            }   
+        }
+
+        public Color OriginalTileColor { get; set; }
+        public TileType Type { get; set; }
+        public int Y { get; set; } = 0;
+        public int X { get; set; } = 0;
+        public string Rank { get; set; } = "";
+        public string File { get; set; } = "";
+        public Piece Piece { get; set; } = new("", "");
+
+        public Action OnMovePiece { get; set; } = null;
+
+        private bool canEnPassant = false;
+        private Image image = null;
+
+        public Tile() { }
+
+        public Tile(Tile tile)
+        {
+            InitializeComponent();
+            Image = tile.Image;
+            Rank = tile.Rank;
+            File = tile.File;
+            OriginalTileColor = tile.OriginalTileColor;
+            Type = tile.Type;
+            Piece = new Piece(tile.Piece);
+
+            Location = tile.Location;
+            Size = tile.Size;
+            X = tile.X;
+            Y = tile.Y;
+        }
+
+        public Tile(Piece piece, string rank, string file)
+        {
+            InitializeComponent();
+            Image = null;
+            Rank = rank;
+            File = file;
+            LabelFile.Text = File;
+            LabelRank.Text = Rank;
+            LabelFile.Visible = Rank == "a";
+            LabelRank.Visible = File == "1";
+            Piece = piece;
+        }
+
+        public Tile(Image image, string pieceType, string rank, string file, Color tileColor)
+        {
+            InitializeComponent();
+
+            Image = image;
+            Rank = rank;
+            File = file;
+
+            BackColor = tileColor;
+            OriginalTileColor = tileColor;
+
+            var tileb = BaseGameForm.GetColorValue("Black");
+
+            // Any color that does not match the "Black" setting exactly is marked Dark, and only
+            // an exact match counts as Light.
+            Type = tileColor.R != tileb[0] || tileColor.G != tileb[1] || tileColor.B != tileb[2] ? TileType.Dark : TileType.Light;
+
+            var type = BaseGameForm.GetColorValue(Type == TileType.Dark ? "Black" : "White");
+            // The fourth value from GetColorValue is used as the alpha of the coordinate labels.
+            LabelFile.ForeColor = LabelRank.ForeColor = Color.FromArgb(type[3], type[0], type[1], type[2]);
+            LabelFile.Text = File;
+            LabelRank.Text = Rank;
+            LabelFile.Visible = Rank == "a";
+            LabelRank.Visible = File == "1";
+            if (pieceType != "EMPTY")
+            {
+                Piece = new Piece(pieceType, "");
+                PictureBoxPiece.Cursor = Cursors.Hand;
+            }
+        }
+
+        /** <summary>
+         * This function gets called whenever the Tile (or the Piece) 
+         * gets clicked
+         * </summary>
+         */
+        private void PictureBoxPiece_Click(object sender, EventArgs e)
+        {
+            // A click only acts on the current player's own piece or on a highlighted target, and
+            // never while it is not this side's turn to play.
+            if (!(Piece.Color == Board.CurrentPlayerColor || OnMovePiece != null) || !Program.TurnToPlay)
+                return;
+
+            // Every square's highlight is cleared before a new selection or move, so only one set
+            // of targets is ever shown.
+            foreach (var tile in Board.Tiles)
+            {
+                tile.BackColor = tile.OriginalTileColor;
+                if (tile.Image == null)
+                    tile.Cursor = Cursors.Default;
+            }
+
+            if (OnMovePiece != null)
+            {
+                // The stored move runs first, then every pending target is cleared so old
+                // highlights cannot move a piece again; outside two-player mode the computer
+                // replies straight after.
+                OnMovePiece();
+                // Reset the On Move Function
+                foreach (var tile in Board.Tiles)
+                {
+                    tile.OnMovePiece = null;
+                }
+
+                if (SingleplayerForm.GameMode != GameMode.TwoPlayer)
+                {
+                    ChessBot.MakeMove();
+                }
+
+                return;
+            }
+
+
+
+            // Clicking a rook right after choosing the king tries castling before the rook becomes
+            // the chosen tile.
+            if (Piece.Type == PieceType.Rook && Board.LastChoosenTile.Piece.Type == PieceType.King && Board.CanCastle(this))
+            {
+                Board.CastleMove(this);
+                return;
+            }
+
+            // The empty-square check comes after this assignment, so clicking an empty square
+            // still replaces the chosen tile.
+            Board.LastChoosenTile = this;
+
+            // Empty Tiles
+            if (Board.Tiles[Y, X].Piece.Type == PieceType.EMPTY)
+            {
+                return;
+            }
+
+            // Reset the On Move Function
+            foreach (var tile in Board.Tiles)
+            {
+                tile.OnMovePiece = null;
+            }
+
+            var moves = Piece.GetFilteredMoves(X, Y);
+            foreach (var move in moves)
+            {
+                Board.GetCoordinates(move, out int moveY, out int moveX);
+                var tile = Board.Tiles[moveY, moveX];
+                if (tile.Piece.Type != PieceType.EMPTY)
+                {
+                    // Occupied targets are shown as captures; empty ones get a translucent tint
+                    // matching the square's shade.
+                    tile.BackColor = Color.FromArgb(50, Color.DarkRed);
+                }
+                else
+                {
+                    tile.BackColor = tile.Type == TileType.Dark ? Color.FromArgb(100, 38, 71, 65) : Color.FromArgb(100, 58, 91, 85);
+                }
+                // X and Y are the source square, moveX and moveY the target; they are captured
+                // now, so each target moves this piece.
+                tile.OnMovePiece = () => Board.MovePiece(new Point(X, Y), new Point(moveX, moveY), true, true);
+                tile.Cursor = Cursors.Hand;
+
+                Board.Tiles[moveY, moveX] = tile;
+            }
+        }
+
+
+        public List<string> GetPossibleMoves()
+        {
+            return Piece.GetPossibleMoves(X, Y);
+        }
+
+        public List<string> GetFilteredMoves()
+        {
+            return Piece.GetFilteredMoves(X, Y);
+        }
+
+    }
+}

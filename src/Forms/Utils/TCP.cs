@@ -1,0 +1,74 @@
+using Chess_Engine.Classses;
+using System.Drawing;
+
+namespace Chess_Engine.Forms.Utils
+{
+    public class TCP : Form
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        public TCP()
+        {
+        }
+
+        internal static void RecieveCommand(string command)
+        {
+            if (command.StartsWith("move"))
+            {
+                // Drops the last character, then splits on "-(". For example, "move-(e2|e4)" gives
+                // "e2|e4".
+                var commandParts = command.Remove(command.Length - 1, 1).Split("-(");
+                if (commandParts.Length < 2)
+                {
+                    return;
+                }
+                command = commandParts[1];
+                var squares = command.Split('|');
+                // Commands with fewer than two parts are ignored without any error.
+                if (squares.Length < 2)
+                {
+                    return;
+                }
+                var initial = squares[0];
+                var destination = squares[1];
+                int y, x, destinationy, destinationx;
+                Board.GetCoordinates(initial, out y, out x);
+                Board.GetCoordinates(destination, out destinationy, out destinationx);
+                // GetCoordinates can produce indices that are off the board, so this check comes
+                // before MovePiece, which would otherwise be indexing into the 8×8 tiles array.
+                if (!IsOnBoard(x, y) || !IsOnBoard(destinationx, destinationy))
+                {
+                    return;
+                }
+                Board.MovePiece(new Point(x, y), new Point(destinationx, destinationy), realMove: true);
+            }
+
+        }
+
+        private static bool IsOnBoard(int x, int y)
+        {
+            return x >= 0 && x < 8 && y >= 0 && y < 8;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+            AutoScaleDimensions = new SizeF(7F, 15F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(212, 0);
+            Name = "TCPForm";
+            Text = "TCPForm";
+            ResumeLayout(false);
+        }
+
+    }
+}
