@@ -125,7 +125,7 @@ namespace Chess_Engine.Controls
                     tile.OnMovePiece = null;
                 }
 
-                if (SingleplayerForm.GameMode != GameMode.TwoPlayer)
+                if (SingleplayerForm.GameMode != GameMode.Human_VS_Human)
                 {
                     ChessBot.MakeMove();
                 }

@@ -204,7 +204,7 @@ namespace Chess_Engine.Forms
             // TitleBar
             // 
             TitleBar.BackColor = Color.FromArgb(15, 15, 15);
-            TitleBar.Buttons = Controls.TitleBarButtons.CloseMinimize;
+            TitleBar.Buttons = Chess_Engine.Controls.TitleBarButtons.CloseMinimize;
             TitleBar.Dock = DockStyle.Top;
             TitleBar.Image = Properties.Resources.WQueen;
             TitleBar.Location = new Point(0, 0);
@@ -212,7 +212,7 @@ namespace Chess_Engine.Forms
             TitleBar.Padding = new Padding(7, 0, 0, 0);
             TitleBar.Size = new Size(677, 26);
             TitleBar.TabIndex = 3;
-            TitleBar.Theme = Controls.Theme.Dark;
+            TitleBar.Theme = Chess_Engine.Controls.Theme.Dark;
             TitleBar.Title = "chess";
             // 
             // MultiplayerForm

@@ -38,7 +38,7 @@ namespace Chess_Engine.Forms
             // Rounded buttons and the gradient background are applied only outside DEV_MODE.
             if (!Program.DEV_MODE)
             {
-                PanelOptions.SetRoundedCornersTo<Button>(15);
+                PanelOptions.SetRoundedCornersTo<Button>(15, Color.FromArgb(133, 111, 108));
                 this.SetLinearBackground(Color.FromArgb(15, 13, 11), Color.FromArgb(28, 23, 23), System.Drawing.Drawing2D.LinearGradientMode.BackwardDiagonal);
             }
         }

@@ -40,7 +40,7 @@ namespace Chess_Engine.Forms.Utils
                 {
                     return;
                 }
-                Board.MovePiece(new Point(x, y), new Point(destinationx, destinationy), realMove: true);
+                Board.MovePiece(new Point(x, y), new Point(destinationx, destinationy), moveMadeInvoke: false);
             }
 
         }
