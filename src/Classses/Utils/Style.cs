@@ -15,6 +15,7 @@ namespace Chess_Engine.Classses.Utils
             path.AddArc(control.Width - radius, 0, radius, radius, 270, 90);
             path.AddArc(control.Width - radius, control.Height - radius, radius, radius, 0, 90);
             path.AddArc(0, control.Height - radius, radius, radius, 90, 90);
+            path.CloseFigure();
             control.Region = new Region(path);
 
 

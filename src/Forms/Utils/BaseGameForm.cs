@@ -231,6 +231,8 @@ namespace Chess_Engine.Forms.Utils
 
             int oldHeight = form.Height;
             form.Height -= panelBoard.Height - newWidth;
+            // The panel that holds the board changes with the form, so the board keeps its height.
+            panelBoard.Parent.Height -= panelBoard.Height - newWidth;
             // The panel moves down by the size of the height change, whether the form grew or
             // shrank.
             int offset = Math.Abs(oldHeight - form.Height);
