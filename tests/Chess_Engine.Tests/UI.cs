@@ -1,0 +1,65 @@
+using Chess_Engine.Classses;
+using Chess_Engine.Controls;
+using System.Reflection;
+
+namespace Chess_Engine.Tests;
+
+/// <summary>
+/// Drives the forms the way a user does: finds controls, clicks tiles and lets the message loop
+/// run until the program has answered.
+/// </summary>
+internal static class UI
+{
+    public static T Find<T>(Control root, Func<T, bool> match) where T : Control
+    {
+        foreach (Control control in root.Controls)
+        {
+            if (control is T found && match(found)) return found;
+            var inner = Find(control, match);
+            if (inner != null) return inner;
+        }
+        return null;
+    }
+
+    public static Button Button(Control root, string text) => Find<Button>(root, b => b.Text == text);
+
+    /// <summary>
+    /// A click on the tile's picture, which is where the board takes its clicks.
+    /// </summary>
+    public static void Click(int y, int x) =>
+        typeof(Tile).GetMethod("PictureBoxPiece_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(Board.Tiles[y, x], new object[] { null, EventArgs.Empty });
+
+    public static void Move(int fromY, int fromX, int toY, int toX)
+    {
+        Click(fromY, fromX);
+        Click(toY, toX);
+    }
+
+    public static void WaitUntil(Func<bool> condition, int milliseconds = 10000)
+    {
+        var end = DateTime.Now.AddMilliseconds(milliseconds);
+        while (!condition() && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+        Assert.True(condition());
+    }
+
+    /// <summary>
+    /// Lets the message loop run for a while, for checks that something did not happen.
+    /// </summary>
+    public static void Pump(int milliseconds)
+    {
+        var end = DateTime.Now.AddMilliseconds(milliseconds);
+        while (DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+    }
+
+    public static T Field<T>(object owner, string name) =>
+        (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+}
