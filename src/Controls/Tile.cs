@@ -137,8 +137,13 @@ namespace Chess_Engine.Controls
 
             // Clicking a rook right after choosing the king tries castling before the rook becomes
             // the chosen tile.
-            if (Piece.Type == PieceType.Rook && Board.LastChoosenTile.Piece.Type == PieceType.King && Board.CanCastle(this))
+            if (Piece.Type == PieceType.Rook && Board.LastChoosenTile?.Piece.Type == PieceType.King && Board.CanCastle(this))
             {
+                // The king's pending targets are cleared too, so none of them can move it later.
+                foreach (var tile in Board.Tiles)
+                {
+                    tile.OnMovePiece = null;
+                }
                 Board.CastleMove(this);
                 return;
             }
