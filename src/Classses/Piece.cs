@@ -100,9 +100,10 @@ namespace Chess_Engine.Classses
             List<string> filteredMoves = new();
 
             // For a king, each move is checked directly against the squares attacked after the
-            // king moves.
+            // king moves; its own square is emptied, so it cannot retreat along a checking line.
             if (myTile.Piece.Type == PieceType.King)
             {
+                Board.Tiles[y, x] = new Tile();
                 foreach (string move in moves)
                 {
                     if (Board.KingInCheckColor(Color, move) != Color)
@@ -110,6 +111,7 @@ namespace Chess_Engine.Classses
                         filteredMoves.Add(move);
                     }
                 }
+                Board.Tiles[y, x] = myTile;
             }
             else
             {
