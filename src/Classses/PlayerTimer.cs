@@ -53,8 +53,10 @@ namespace Chess_Engine.Classses
                 minutes--;
             }
 
+            timerLabel.Text = $"{FormatTime(minutes)}:{FormatTime(secondes)}.{milisecondes}";
+
             // Under 15 seconds the label turns red; the callback fires only when it reaches
-            // exactly 0:00.0.
+            // exactly 0:00.0, after the label is written, so a clock that it starts keeps its own.
             if(minutes == 0 && secondes < 15)
             {
                 timerLabel.ForeColor = Color.Red;
@@ -63,8 +65,6 @@ namespace Chess_Engine.Classses
                     onTimerDone?.Invoke();
                 }  
             }
-
-            timerLabel.Text = $"{FormatTime(minutes)}:{FormatTime(secondes)}.{milisecondes}";
         }
 
         /// <summary>

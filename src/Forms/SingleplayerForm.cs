@@ -79,7 +79,7 @@ namespace Chess_Engine.Forms
             {
                 LabelNumberOfMoves.Text = "num. moves: " + number;
 
-                if (GameState == GameState.NotStarted)
+                if (GameState != GameState.Started)
                 {
                     GameState = GameState.Started;
                     TimerPlayer.Start();
