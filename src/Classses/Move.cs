@@ -39,11 +39,12 @@ namespace Chess_Engine.Classses
         }
 
         /// <summary>
-        /// Ignores its input and returns an empty Move.
+        /// Reads back what ToString writes, in either of its forms.
         /// </summary>
         public Move FromString(string str)
         {
-            return new Move();
+            str.Replace("move-(", "").TrimEnd(')').GetCoordinates(out int y, out int x);
+            return new Move { DestinationPoint = new Point(x, y) };
         }
     }
 }
