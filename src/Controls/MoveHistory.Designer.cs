@@ -21,6 +21,7 @@ namespace Chess_Engine.Controls
             PictureBoxWhite = new PictureBox();
             pictureBox1 = new PictureBox();
             listBox1 = new ListBox();
+            listBox2 = new ListBox();
             panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)PictureBoxWhite).BeginInit();
             ((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
@@ -28,6 +29,7 @@ namespace Chess_Engine.Controls
             // 
             // panel1
             // 
+            panel1.Controls.Add(listBox2);
             panel1.Controls.Add(listBox1);
             panel1.Dock = DockStyle.Bottom;
             panel1.Location = new Point(0, 24);
@@ -64,11 +66,24 @@ namespace Chess_Engine.Controls
             listBox1.ForeColor = Color.FromArgb(173, 151, 148);
             listBox1.FormattingEnabled = true;
             listBox1.ItemHeight = 19;
-            listBox1.Items.AddRange(new object[] { "s", "s" });
             listBox1.Location = new Point(0, 0);
             listBox1.Name = "listBox1";
             listBox1.Size = new Size(75, 232);
             listBox1.TabIndex = 0;
+            // 
+            // listBox2
+            // 
+            listBox2.BackColor = Color.FromArgb(28, 23, 23);
+            listBox2.BorderStyle = BorderStyle.None;
+            listBox2.Dock = DockStyle.Fill;
+            listBox2.Font = new Font("SF Mono", 12F, FontStyle.Regular, GraphicsUnit.Point);
+            listBox2.ForeColor = Color.FromArgb(173, 151, 148);
+            listBox2.FormattingEnabled = true;
+            listBox2.ItemHeight = 19;
+            listBox2.Location = new Point(75, 0);
+            listBox2.Name = "listBox2";
+            listBox2.Size = new Size(75, 232);
+            listBox2.TabIndex = 1;
             // 
             // MoveHistory
             // 
@@ -92,5 +107,6 @@ namespace Chess_Engine.Controls
         private PictureBox PictureBoxWhite;
         private PictureBox pictureBox1;
         private ListBox listBox1;
+        private ListBox listBox2;
     }
 }

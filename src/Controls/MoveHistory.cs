@@ -11,9 +11,13 @@ namespace Chess_Engine.Controls
 
         public void AddMove(PieceColor color, string move)
         {
-            // The label is built but not added to any control.
-            Label label = new() { Dock = DockStyle.Top, Text = move };
+            (color == PieceColor.White ? listBox1 : listBox2).Items.Add(move);
+        }
 
+        public void Clear()
+        {
+            listBox1.Items.Clear();
+            listBox2.Items.Clear();
         }
     }
 }

@@ -75,9 +75,21 @@ namespace Chess_Engine.Forms
 
             // Only the first move of a game starts the clock; later moves just update the move
             // counter.
-            Board.OnMoveMade = (number, _) =>
+            Board.OnMoveMade = (number, move) =>
             {
                 LabelNumberOfMoves.Text = "num. moves: " + number;
+
+                // Number 0 comes from Board.ResetValues when a new game starts; otherwise the
+                // moved piece stands on the move's destination.
+                if (number == 0)
+                {
+                    MoveHistory.Clear();
+                }
+                else
+                {
+                    move.Split('|')[1].GetCoordinates(out int y, out int x);
+                    MoveHistory.AddMove(Board.Tiles[y, x].Piece.Color, move);
+                }
 
                 if (GameState != GameState.Started)
                 {
@@ -286,6 +298,7 @@ namespace Chess_Engine.Forms
             PanelBoard = new Panel();
             TimerPlayer = new System.Windows.Forms.Timer(components);
             TitleBar = new TitleBar();
+            MoveHistory = new MoveHistory();
             PanelOptions.SuspendLayout();
             PanelDock.SuspendLayout();
             PanelMain.SuspendLayout();
@@ -515,6 +528,7 @@ namespace Chess_Engine.Forms
             // 
             // PanelGameMode
             // 
+            PanelGameMode.Controls.Add(MoveHistory);
             PanelGameMode.Controls.Add(PanelOponentData);
             PanelGameMode.Controls.Add(PanelPlayerData);
             PanelGameMode.Controls.Add(CapturedPiecesPlayer);
@@ -524,6 +538,15 @@ namespace Chess_Engine.Forms
             PanelGameMode.Name = "PanelGameMode";
             PanelGameMode.Size = new Size(185, 481);
             PanelGameMode.TabIndex = 0;
+            // 
+            // MoveHistory
+            // 
+            MoveHistory.BackColor = Color.FromArgb(28, 23, 23);
+            MoveHistory.Dock = DockStyle.Fill;
+            MoveHistory.Location = new Point(0, 88);
+            MoveHistory.Name = "MoveHistory";
+            MoveHistory.Size = new Size(185, 304);
+            MoveHistory.TabIndex = 41;
             // 
             // PanelOponentData
             // 
@@ -700,6 +723,7 @@ namespace Chess_Engine.Forms
         private Panel PanelOponentData;
         private TitleBar TitleBar;
         private Label LabelLastMoveTime;
+        private MoveHistory MoveHistory;
         #endregion
     }
 }
