@@ -62,4 +62,31 @@ internal static class UI
 
     public static T Field<T>(object owner, string name) =>
         (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+    public static void Call(object owner, string name, params object[] arguments) =>
+        owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(owner, arguments);
+
+    /// <summary>
+    /// Runs an action that opens modal windows and hands each one to answer, which must close it.
+    /// Returns the texts that the windows showed.
+    /// </summary>
+    public static List<string> Answering(Action action, Action<Form> answer)
+    {
+        var texts = new List<string>();
+        using var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (_, _) =>
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+            {
+                texts.AddRange(form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form)));
+                answer(form);
+            }
+        };
+        timer.Start();
+        action();
+        return texts;
+    }
+
+    public static List<string> ClosingMessageBoxes(Action action) => Answering(action, form => form.Close());
 }
