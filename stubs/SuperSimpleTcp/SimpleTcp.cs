@@ -46,6 +46,18 @@ namespace SuperSimpleTcp
             Task.Run(() => DataReceived?.Invoke(sender, new DataReceivedEventArgs(ipPort, data)));
     }
 
+    public class SimpleTcpClientEvents
+    {
+        public event EventHandler<ConnectionEventArgs> Disconnected;
+        public event EventHandler<DataReceivedEventArgs> DataReceived;
+
+        internal void OnDisconnected(object sender, string ipPort) =>
+            Task.Run(() => Disconnected?.Invoke(sender, new ConnectionEventArgs(ipPort)));
+
+        internal void OnDataReceived(object sender, string ipPort, byte[] data) =>
+            Task.Run(() => DataReceived?.Invoke(sender, new DataReceivedEventArgs(ipPort, data)));
+    }
+
     internal static class Connection
     {
         internal static IPEndPoint ParseIpPort(string ipPort)
@@ -128,5 +140,34 @@ namespace SuperSimpleTcp
                 });
             }
         }
+    }
+
+    public class SimpleTcpClient
+    {
+        private readonly string serverIpPort;
+        private readonly IPEndPoint server;
+        private TcpClient client;
+
+        public SimpleTcpClient(string ipPort)
+        {
+            serverIpPort = ipPort;
+            server = Connection.ParseIpPort(ipPort);
+        }
+
+        public SimpleTcpClientEvents Events { get; } = new SimpleTcpClientEvents();
+
+        public void Connect()
+        {
+            client = new TcpClient();
+            client.Connect(server);
+
+            Task.Run(async () =>
+            {
+                await Connection.ReadAllAsync(client, data => Events.OnDataReceived(this, serverIpPort, data));
+                Events.OnDisconnected(this, serverIpPort);
+            });
+        }
+
+        public void Send(string data) => Connection.Send(client, data);
     }
 }
