@@ -72,11 +72,11 @@ namespace Chess_Engine.Forms.TCP
                     TBoxInfo.AppendText(e.IpPort + ": " + str + Environment.NewLine);
 
                 // A reply ending in "yes" accepts the invitation: the host opens the board as
-                // Black and hands it SendCommand so its moves go back out. ShowDialog blocks this
+                // White and hands it SendCommand so its moves go back out. ShowDialog blocks this
                 // handler until the board closes.
                 if (str.EndsWith("yes"))
                 {
-                    Form = new MultiplayerForm(PieceColor.Black, SendCommand);
+                    Form = new MultiplayerForm(PieceColor.White, SendCommand);
                     Form.ShowDialog();
                 }
                 else
