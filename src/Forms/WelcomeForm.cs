@@ -38,6 +38,8 @@ namespace Chess_Engine.Forms
 
         private void ButtonHost_Click(object sender, EventArgs e) => Choose(new ServerForm());
 
+        private void ButtonJoin_Click(object sender, EventArgs e) => Choose(new ClientForm());
+
         #region Designer Generated Stuff
 
         private System.ComponentModel.IContainer components = null;
@@ -57,6 +59,7 @@ namespace Chess_Engine.Forms
             PanelMain = new Panel();
             ButtonSingleplayer = new Button();
             ButtonHost = new Button();
+            ButtonJoin = new Button();
             PanelMain.SuspendLayout();
             SuspendLayout();
             // 
@@ -79,10 +82,11 @@ namespace Chess_Engine.Forms
             PanelMain.BackColor = Color.Transparent;
             PanelMain.Controls.Add(ButtonSingleplayer);
             PanelMain.Controls.Add(ButtonHost);
+            PanelMain.Controls.Add(ButtonJoin);
             PanelMain.Dock = DockStyle.Fill;
             PanelMain.Location = new Point(0, 26);
             PanelMain.Name = "PanelMain";
-            PanelMain.Size = new Size(300, 114);
+            PanelMain.Size = new Size(300, 156);
             PanelMain.TabIndex = 1;
             // 
             // ButtonSingleplayer
@@ -117,12 +121,28 @@ namespace Chess_Engine.Forms
             ButtonHost.UseVisualStyleBackColor = false;
             ButtonHost.Click += ButtonHost_Click;
             // 
+            // ButtonJoin
+            // 
+            ButtonJoin.BackColor = Color.FromArgb(15, 13, 11);
+            ButtonJoin.Cursor = Cursors.Hand;
+            ButtonJoin.FlatAppearance.BorderSize = 0;
+            ButtonJoin.FlatStyle = FlatStyle.Flat;
+            ButtonJoin.Font = new Font("SF Mono", 11.5F);
+            ButtonJoin.ForeColor = Color.FromArgb(133, 111, 108);
+            ButtonJoin.Location = new Point(70, 104);
+            ButtonJoin.Name = "ButtonJoin";
+            ButtonJoin.Size = new Size(160, 30);
+            ButtonJoin.TabIndex = 2;
+            ButtonJoin.Text = "join a game";
+            ButtonJoin.UseVisualStyleBackColor = false;
+            ButtonJoin.Click += ButtonJoin_Click;
+            // 
             // WelcomeForm
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.FromArgb(28, 23, 23);
-            ClientSize = new Size(300, 140);
+            ClientSize = new Size(300, 182);
             Controls.Add(PanelMain);
             Controls.Add(TitleBar);
             FormBorderStyle = FormBorderStyle.None;
@@ -139,5 +159,6 @@ namespace Chess_Engine.Forms
         private Panel PanelMain;
         private Button ButtonSingleplayer;
         private Button ButtonHost;
+        private Button ButtonJoin;
     }
 }
