@@ -68,23 +68,42 @@ internal static class UI
 
     /// <summary>
     /// Runs an action that opens modal windows and hands each one to answer, which must close it.
-    /// Returns the texts that the windows showed.
+    /// Returns the texts that the windows showed. A failure inside answer closes the window and
+    /// is thrown here.
     /// </summary>
     public static List<string> Answering(Action action, Action<Form> answer)
     {
         var texts = new List<string>();
+        Exception failure = null;
         using var timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (_, _) =>
         {
+            timer.Stop();
             foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
             {
                 texts.AddRange(form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                     .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form)));
-                answer(form);
+                try
+                {
+                    answer(form);
+                }
+                catch (Exception e)
+                {
+                    failure ??= e;
+                    form.Close();
+                }
             }
+            timer.Start();
         };
         timer.Start();
-        action();
+        try
+        {
+            action();
+        }
+        catch (Exception) when (failure != null)
+        {
+        }
+        if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
         return texts;
     }
 

@@ -1,0 +1,139 @@
+using Chess_Engine.Classses;
+using Chess_Engine.Controls;
+using Chess_Engine.Forms;
+using Chess_Engine.Forms.TCP;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+
+namespace Chess_Engine.Tests;
+
+/// <summary>
+/// Each side's forms against a plain socket as the other side, over loopback. The board is
+/// static, so the two sides can't share one process.
+/// </summary>
+public class NetworkTests
+{
+    public NetworkTests()
+    {
+        // As in a process that opened no single-player board: no bot answers a move.
+        SingleplayerForm.GameMode = GameMode.Human_VS_Human;
+    }
+
+    private static void Send(TcpClient peer, string text)
+    {
+        var bytes = Encoding.UTF8.GetBytes(text);
+        peer.GetStream().Write(bytes, 0, bytes.Length);
+    }
+
+    private static string Read(TcpClient peer)
+    {
+        peer.ReceiveTimeout = 5000;
+        var buffer = new byte[1024];
+        int read = peer.GetStream().Read(buffer, 0, buffer.Length);
+        return Encoding.UTF8.GetString(buffer, 0, read);
+    }
+
+    private static string Title(Form board) => UI.Find<TitleBar>(board, _ => true).Title;
+
+    [Fact]
+    public void HostPlaysWhiteAgainstAnInvitedPeerAndEachMoveCrossesOnce()
+    {
+        using var host = new ServerForm();
+        host.Show();
+        UI.Pump(100);
+        UI.Button(host, "start").PerformClick();
+
+        using var peer = new TcpClient();
+        var address = UI.Field<TextBox>(host, "TBoxIP").Text.Split(':');
+        peer.Connect(address[0], int.Parse(address[1]));
+        var clients = UI.Field<ListBox>(host, "ListBoxClients");
+        UI.WaitUntil(() => clients.Items.Count == 1);
+
+        Send(peer, "hello");
+        UI.WaitUntil(() => UI.Field<RichTextBox>(host, "TBoxInfo").Text.Contains(": hello"));
+
+        clients.SelectedIndex = 0;
+        UI.Field<ToolStripMenuItem>(host, "AskToPlayToolStripMenuItem").PerformClick();
+        Assert.Equal("signal=gamestart", Read(peer));
+
+        bool played = false;
+        UI.Answering(() =>
+        {
+            Send(peer, "yes");
+            UI.WaitUntil(() => played && clients.Items.Count == 0);
+        }, board =>
+        {
+            Assert.Equal(("server", PieceColor.White), (Title(board), ((MultiplayerForm)board).PlayerColor));
+
+            UI.Move(6, 4, 4, 4);
+            Assert.Equal("move-(6;4|4;4)", Read(peer));
+
+            Send(peer, "move-(1;4|3;4)");
+            UI.WaitUntil(() => Board.Tiles[3, 4].Piece.Type == PieceType.Pawn);
+            Assert.Equal(PieceType.EMPTY, Board.Tiles[1, 4].Piece.Type);
+            Assert.Equal(PieceColor.White, Board.CurrentPlayerColor);
+            Assert.Equal(1, Board.NumberOfMoves);
+
+            Send(peer, "move-(1;3|9;3)");
+            UI.Pump(300);
+            Send(peer, "move-(1;3)");
+            UI.Pump(300);
+            Assert.Equal(PieceType.Pawn, Board.Tiles[1, 3].Piece.Type);
+            Assert.Equal(PieceColor.White, Board.CurrentPlayerColor);
+            Assert.Equal(0, peer.Available);
+
+            played = true;
+            peer.Close();
+            UI.WaitUntil(() => !board.Visible);
+        });
+    }
+
+    [Fact]
+    public void JoinerChatsAcceptsTheInvitationAndPlaysBlack()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        using var joiner = new ClientForm();
+        joiner.Show();
+        UI.Pump(100);
+        UI.Field<TextBox>(joiner, "TBoxIP").Text = "127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+        UI.Button(joiner, "connect").PerformClick();
+        using var host = listener.AcceptTcpClient();
+        listener.Stop();
+
+        Send(host, "hello");
+        UI.WaitUntil(() => UI.Field<RichTextBox>(joiner, "TBoxInfo").Text.Contains(": hello"));
+        UI.Field<TextBox>(joiner, "TBoxMessage").Text = "hi";
+        UI.Button(joiner, "send").PerformClick();
+        Assert.Equal("hi", Read(host));
+
+        bool played = false;
+        UI.Answering(() =>
+        {
+            Send(host, "signal=gamestart");
+            UI.WaitUntil(() => played);
+        }, form =>
+        {
+            if (form is not MultiplayerForm board)
+            {
+                UI.Find<Button>(form, b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                return;
+            }
+            Assert.Equal("yes", Read(host));
+            Assert.Equal(("client", PieceColor.Black), (Title(board), board.PlayerColor));
+
+            UI.Move(1, 4, 3, 4);
+            Assert.Equal(PieceType.EMPTY, Board.Tiles[3, 4].Piece.Type);
+
+            Send(host, "move-(6;4|4;4)");
+            UI.WaitUntil(() => Board.Tiles[4, 4].Piece.Type == PieceType.Pawn);
+            UI.Move(1, 4, 3, 4);
+            Assert.Equal("move-(1;4|3;4)", Read(host));
+
+            played = true;
+            host.Close();
+            UI.WaitUntil(() => !board.Visible);
+        });
+    }
+}
