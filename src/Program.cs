@@ -46,6 +46,9 @@ namespace Chess_Engine
         static async void ConnectToOpenAI()
         {
             var apiKey = Environment.GetEnvironmentVariable("openai_api_key");
+            // The library's URL format, such as "http://127.0.0.1:8181/{0}/{1}"; unset, the
+            // library keeps its own address.
+            var apiUrl = Environment.GetEnvironmentVariable("openai_api_url");
 
             // Without the environment variable the service test is skipped entirely.
             if (string.IsNullOrEmpty(apiKey)) return;
@@ -53,6 +56,7 @@ namespace Chess_Engine
             try
             {
                 var api = new OpenAIAPI(apiKey);
+                if (!string.IsNullOrEmpty(apiUrl)) api.ApiUrlFormat = apiUrl;
 
                 var completionRequest = new CompletionRequest
                 {
