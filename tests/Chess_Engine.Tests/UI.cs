@@ -30,10 +30,16 @@ internal static class UI
         typeof(Tile).GetMethod("PictureBoxPiece_Click", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(Board.Tiles[y, x], new object[] { null, EventArgs.Empty });
 
+    /// <summary>
+    /// Two clicks with a pause on either side, as between a user's moves: Mono's SoundPlayer
+    /// crashes when a sound is started again while it still plays.
+    /// </summary>
     public static void Move(int fromY, int fromX, int toY, int toX)
     {
+        Pump(100);
         Click(fromY, fromX);
         Click(toY, toX);
+        Pump(100);
     }
 
     public static void WaitUntil(Func<bool> condition, int milliseconds = 10000)
