@@ -42,17 +42,6 @@ namespace Chess_Engine.Forms
 
         #region Designer Generated Stuff
 
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             TitleBar = new TitleBar();

@@ -2,10 +2,6 @@ namespace Chess_Engine.Forms.TCP
 {
     partial class ClientForm
     {
-        #region Fields
-        private System.ComponentModel.IContainer components = null;
-        #endregion Fields
-
         #region Methods
         private void InitializeComponent()
         {

@@ -148,16 +148,5 @@ namespace Chess_Engine.Forms.TCP
             if (e.KeyCode == Keys.Enter) ButtonSend_Click(sender, e);
         }
         #endregion Events
-
-        #region ControlEvents
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-        #endregion ControlEvents
     }
 }
