@@ -335,6 +335,12 @@ namespace Chess_Engine.Classses
         /// <returns></returns>
         public static PieceColor KingInCheckColor(PieceColor kingColor, string newLocation)
         {
+            // While it is tested, the square holds a piece of the king's colour, so an enemy piece
+            // that defends it lists it as a capture and an enemy piece on it is not counted.
+            newLocation.GetCoordinates(out int y, out int x);
+            var target = Tiles[y, x];
+            Tiles[y, x] = new Tile { Piece = new Piece { Color = kingColor } };
+
             foreach (var item in Tiles)
             {
                 if (item.Piece.Type != PieceType.EMPTY && item.Piece.Color != kingColor)
@@ -349,12 +355,14 @@ namespace Chess_Engine.Classses
                     {
                         if (move == newLocation)
                         {
+                            Tiles[y, x] = target;
                             return kingColor;
                         }
                     }
                 }
             }
 
+            Tiles[y, x] = target;
             return PieceColor.UNKNOWN;
         }
 

@@ -18,22 +18,10 @@ public class RulesTests
         SingleplayerForm.GameMode = GameMode.Human_VS_Human;
     }
 
-    /// <summary>
-    /// Draws an empty board, then places pieces named as the board names its images ("WKing").
-    /// </summary>
     private static void Position(params (int y, int x, string piece)[] pieces)
     {
         new BaseGameForm(PieceColor.White).DrawBoard(new Panel());
-        foreach (var tile in Board.Tiles)
-        {
-            tile.Piece = new Piece();
-            tile.Image = null;
-        }
-        foreach (var (y, x, piece) in pieces)
-        {
-            Board.Tiles[y, x].Piece = new Piece(piece);
-            Board.Tiles[y, x].Image = BaseGameForm.PieceImages[piece];
-        }
+        UI.Place(pieces);
     }
 
     [Fact]
@@ -58,6 +46,15 @@ public class RulesTests
 
         Position((7, 6, "WKing"), (6, 5, "WPawn"), (6, 6, "WPawn"), (6, 7, "WPawn"), (6, 3, "WRook"), (7, 0, "BRook"), (0, 6, "BKing"));
         Assert.False(Board.IsKingCheckmate(PieceColor.White));
+    }
+
+    [Fact]
+    public void AKingCannotTakeADefendedPieceSoADefendedQueenMates()
+    {
+        Position((0, 4, "BKing"), (0, 3, "BQueen"), (0, 5, "BBishop"), (1, 3, "BPawn"), (1, 5, "WQueen"), (4, 2, "WBishop"), (7, 4, "WKing"));
+        Assert.DoesNotContain("1;5", Board.Tiles[0, 4].GetFilteredMoves());
+        Assert.Equal(PieceType.Queen, Board.Tiles[1, 5].Piece.Type);
+        Assert.True(Board.IsKingCheckmate(PieceColor.Black));
     }
 
     [Fact]

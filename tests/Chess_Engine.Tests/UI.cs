@@ -1,5 +1,6 @@
 using Chess_Engine.Classses;
 using Chess_Engine.Controls;
+using Chess_Engine.Forms.Utils;
 using System.Reflection;
 
 namespace Chess_Engine.Tests;
@@ -40,6 +41,23 @@ internal static class UI
         Click(fromY, fromX);
         Click(toY, toX);
         Pump(100);
+    }
+
+    /// <summary>
+    /// Empties the drawn board, then places pieces named as the board names its images ("WKing").
+    /// </summary>
+    public static void Place(params (int y, int x, string piece)[] pieces)
+    {
+        foreach (var tile in Board.Tiles)
+        {
+            tile.Piece = new Piece();
+            tile.Image = null;
+        }
+        foreach (var (y, x, piece) in pieces)
+        {
+            Board.Tiles[y, x].Piece = new Piece(piece);
+            Board.Tiles[y, x].Image = BaseGameForm.PieceImages[piece];
+        }
     }
 
     public static void WaitUntil(Func<bool> condition, int milliseconds = 10000)
