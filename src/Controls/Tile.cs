@@ -117,7 +117,7 @@ namespace Chess_Engine.Controls
             {
                 // The stored move runs first, then every pending target is cleared so old
                 // highlights cannot move a piece again; outside two-player mode the computer
-                // replies straight after.
+                // replies straight after, unless the move mated and White opens the new board.
                 OnMovePiece();
                 // Reset the On Move Function
                 foreach (var tile in Board.Tiles)
@@ -125,7 +125,7 @@ namespace Chess_Engine.Controls
                     tile.OnMovePiece = null;
                 }
 
-                if (SingleplayerForm.GameMode != GameMode.Human_VS_Human)
+                if (SingleplayerForm.GameMode != GameMode.Human_VS_Human && Board.CurrentPlayerColor == ChessBot.BotColor)
                 {
                     ChessBot.MakeMove();
                 }

@@ -124,6 +124,22 @@ public class SingleplayerTests : IDisposable
     }
 
     [Fact]
+    public void AfterTheHumanMatesTheBotTheNewGameWaitsForTheHumansFirstMove()
+    {
+        UI.Place((0, 7, "BKing"), (1, 6, "BPawn"), (1, 7, "BPawn"), (7, 0, "WQueen"), (7, 6, "WKing"));
+        var shown = UI.ClosingMessageBoxes(() => UI.Move(7, 0, 0, 0));
+        Assert.Contains("Black king has been checked!", shown);
+
+        UI.Pump(700);
+        Assert.Equal((0, PieceColor.White), (Board.NumberOfMoves, Board.CurrentPlayerColor));
+        Assert.Equal(PieceType.Pawn, TypeAt(6, 4));
+
+        UI.Move(6, 4, 4, 4);
+        UI.WaitUntil(() => Board.NumberOfMoves == 2);
+        Assert.Equal(PieceColor.White, Board.CurrentPlayerColor);
+    }
+
+    [Fact]
     public void EachCaptureShowsInTheTakersTrayWithItsPoints()
     {
         HumanVsHuman();
