@@ -89,8 +89,11 @@ public class NetworkTests
         });
     }
 
-    [Fact]
-    public void JoinerChatsAcceptsTheInvitationAndPlaysBlack()
+    /// <summary>
+    /// Connects a joiner to a socket that stands for the host, lets chat run on both, then
+    /// invites the joiner and runs play on its board once it has accepted.
+    /// </summary>
+    private static void PlayAsJoiner(Action<TcpClient, MultiplayerForm> play, Action<TcpClient, ClientForm> chat = null)
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
@@ -101,12 +104,7 @@ public class NetworkTests
         UI.Button(joiner, "connect").PerformClick();
         using var host = listener.AcceptTcpClient();
         listener.Stop();
-
-        Send(host, "hello");
-        UI.WaitUntil(() => UI.Field<RichTextBox>(joiner, "TBoxInfo").Text.Contains(": hello"));
-        UI.Field<TextBox>(joiner, "TBoxMessage").Text = "hi";
-        UI.Button(joiner, "send").PerformClick();
-        Assert.Equal("hi", Read(host));
+        chat?.Invoke(host, joiner);
 
         bool played = false;
         UI.Answering(() =>
@@ -121,19 +119,46 @@ public class NetworkTests
                 return;
             }
             Assert.Equal("yes", Read(host));
-            Assert.Equal(("client", PieceColor.Black), (Title(board), board.PlayerColor));
-
-            UI.Move(1, 4, 3, 4);
-            Assert.Equal(PieceType.EMPTY, Board.Tiles[3, 4].Piece.Type);
-
-            Send(host, "move-(6;4|4;4)");
-            UI.WaitUntil(() => Board.Tiles[4, 4].Piece.Type == PieceType.Pawn);
-            UI.Move(1, 4, 3, 4);
-            Assert.Equal("move-(1;4|3;4)", Read(host));
+            play(host, board);
 
             played = true;
             host.Close();
             UI.WaitUntil(() => !board.Visible);
         });
     }
+
+    [Fact]
+    public void JoinerChatsAcceptsTheInvitationAndPlaysBlack() => PlayAsJoiner((host, board) =>
+    {
+        Assert.Equal(("client", PieceColor.Black), (Title(board), board.PlayerColor));
+
+        UI.Move(1, 4, 3, 4);
+        Assert.Equal(PieceType.EMPTY, Board.Tiles[3, 4].Piece.Type);
+
+        Send(host, "move-(6;4|4;4)");
+        UI.WaitUntil(() => Board.Tiles[4, 4].Piece.Type == PieceType.Pawn);
+        UI.Move(1, 4, 3, 4);
+        Assert.Equal("move-(1;4|3;4)", Read(host));
+    }, (host, joiner) =>
+    {
+        Send(host, "hello");
+        UI.WaitUntil(() => UI.Field<RichTextBox>(joiner, "TBoxInfo").Text.Contains(": hello"));
+        UI.Field<TextBox>(joiner, "TBoxMessage").Text = "hi";
+        UI.Button(joiner, "send").PerformClick();
+        Assert.Equal("hi", Read(host));
+    });
+
+    [Fact]
+    public void ACastleArrivingBackToBackIsOneTurnOnTheReceivingBoard() => PlayAsJoiner((host, board) =>
+    {
+        UI.Place((7, 4, "WKing"), (7, 7, "WRook"), (0, 4, "BKing"), (1, 0, "BPawn"));
+        // The host's two commands, as one read gives them.
+        Send(host, "move-(7;4|7;6)move-(7;7|7;5)");
+        UI.WaitUntil(() => Board.Tiles[7, 5].Piece.Type == PieceType.Rook);
+        Assert.Equal(PieceType.King, Board.Tiles[7, 6].Piece.Type);
+        Assert.Equal(PieceColor.Black, Board.CurrentPlayerColor);
+
+        UI.Move(1, 0, 2, 0);
+        Assert.Equal("move-(1;0|2;0)", Read(host));
+    });
 }

@@ -13,6 +13,16 @@ namespace Chess_Engine.Forms.Utils
 
         internal static void RecieveCommand(string command)
         {
+            // Commands sent back to back, as the king's and the rook's moves of a castle, can
+            // arrive in one read; each is applied in turn.
+            int next = command.IndexOf(")move") + 1;
+            if (next > 0)
+            {
+                RecieveCommand(command.Substring(0, next));
+                RecieveCommand(command.Substring(next));
+                return;
+            }
+
             if (command.StartsWith("move"))
             {
                 // Drops the last character, then splits on "-(". For example, "move-(e2|e4)" gives
@@ -40,6 +50,10 @@ namespace Chess_Engine.Forms.Utils
                 {
                     return;
                 }
+                // The peer moves its own piece, so its colour is to move while the move is applied.
+                // A castle's rook then moves after its king has passed the turn, and the castle is
+                // one turn here as on the peer's board.
+                Board.CurrentPlayerColor = Board.Tiles[y, x].Piece.Color;
                 Board.MovePiece(new Point(x, y), new Point(destinationx, destinationy), moveMadeInvoke: false);
             }
 
