@@ -122,7 +122,8 @@ namespace Chess_Engine.Classses
         /// <param name="oldLocation"></param>
         /// <param name="newLocation"></param>
         /// <param name="playSound"></param>
-        public static void MovePiece(Point oldLocation, Point newLocation, bool playSound = true, bool moveMadeInvoke = true)
+        /// <param name="promotion">The piece that a peer's pawn becomes, as its mover chose it.</param>
+        public static void MovePiece(Point oldLocation, Point newLocation, bool playSound = true, bool moveMadeInvoke = true, string promotion = null)
         {
             // Tiles is indexed [Y, X], while Points carry (X, Y).
             var from = Tiles[oldLocation.Y, oldLocation.X];
@@ -143,8 +144,12 @@ namespace Chess_Engine.Classses
             {
                 PromotionForm promoForm = new();
                 // The human picks the piece in a modal dialog. On the bot's turn a random entry of
-                // PromotionElements is used.
-                if (ChessBot.BotColor != CurrentPlayerColor)
+                // PromotionElements is used, and a peer's move brings its mover's choice.
+                if (promotion != null)
+                {
+                    promoForm.ChoosenPiece = promotion;
+                }
+                else if (ChessBot.BotColor != CurrentPlayerColor)
                 {
                     promoForm.ShowDialog();
                 }
@@ -158,6 +163,7 @@ namespace Chess_Engine.Classses
                 to.Piece = new Piece(promoForm.ChoosenPiece, color);
                 to.Image = BaseGameForm.PieceImages[color + promoForm.ChoosenPiece];
                 sound = Audio.Promote;
+                promotion = promoForm.ChoosenPiece;
             }
             else
             {
@@ -206,8 +212,9 @@ namespace Chess_Engine.Classses
             if (moveMadeInvoke)
             {
                 // Record format is "fromY;fromX|toY;toX". Moving from (X 4, Y 6) to (X 4, Y 4)
-                // gives "6;4|4;4". The count is pre-incremented, so the first move is 1.
-                OnMoveMade?.Invoke(++NumberOfMoves, $"{oldLocation.Y};{oldLocation.X}|{newLocation.Y};{newLocation.X}");
+                // gives "6;4|4;4"; a promotion adds the chosen piece, as in "1;0|0;0|Queen". The
+                // count is pre-incremented, so the first move is 1.
+                OnMoveMade?.Invoke(++NumberOfMoves, $"{oldLocation.Y};{oldLocation.X}|{newLocation.Y};{newLocation.X}" + (promotion == null ? "" : "|" + promotion));
             }
 
             if (Check)

@@ -16,8 +16,9 @@ public class NetworkTests
 {
     public NetworkTests()
     {
-        // As in a process that opened no single-player board: no bot answers a move.
+        // As in a process that opened no single-player board: no bot answers or promotes.
         SingleplayerForm.GameMode = GameMode.Human_VS_Human;
+        ChessBot.BotColor = PieceColor.UNKNOWN;
     }
 
     private static void Send(TcpClient peer, string text)
@@ -160,5 +161,21 @@ public class NetworkTests
 
         UI.Move(1, 0, 2, 0);
         Assert.Equal("move-(1;0|2;0)", Read(host));
+    });
+
+    [Fact]
+    public void APromotionCrossesWithThePieceItsMoverChose() => PlayAsJoiner((host, board) =>
+    {
+        UI.Place((7, 4, "WKing"), (1, 0, "WPawn"), (0, 4, "BKing"), (6, 1, "BPawn"));
+        // Were a dialog to open on this side, its answer would differ from the mover's choice.
+        UI.Answering(() =>
+        {
+            Send(host, "move-(1;0|0;0|Knight)");
+            UI.WaitUntil(() => Board.Tiles[0, 0].Piece.Type != PieceType.EMPTY);
+        }, dialog => UI.Button(dialog, "rook")?.PerformClick());
+        Assert.Equal((PieceType.Knight, PieceColor.White), (Board.Tiles[0, 0].Piece.Type, Board.Tiles[0, 0].Piece.Color));
+
+        UI.Answering(() => UI.Move(6, 1, 7, 1), dialog => UI.Button(dialog, "bishop")?.PerformClick());
+        Assert.Equal("move-(6;1|7;1|Bishop)", Read(host));
     });
 }

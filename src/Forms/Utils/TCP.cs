@@ -54,7 +54,8 @@ namespace Chess_Engine.Forms.Utils
                 // A castle's rook then moves after its king has passed the turn, and the castle is
                 // one turn here as on the peer's board.
                 Board.CurrentPlayerColor = Board.Tiles[y, x].Piece.Color;
-                Board.MovePiece(new Point(x, y), new Point(destinationx, destinationy), moveMadeInvoke: false);
+                // A third part is the piece that a promoted pawn becomes.
+                Board.MovePiece(new Point(x, y), new Point(destinationx, destinationy), moveMadeInvoke: false, promotion: squares.ElementAtOrDefault(2));
             }
 
         }
