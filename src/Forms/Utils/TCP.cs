@@ -52,10 +52,13 @@ namespace Chess_Engine.Forms.Utils
                 }
                 // The peer moves its own piece, so its colour is to move while the move is applied.
                 // A castle's rook then moves after its king has passed the turn, and the castle is
-                // one turn here as on the peer's board.
+                // one turn here as on the peer's board. The rook moves without a sound, so the
+                // castle sounds once, and Mono's SoundPlayer, which crashes when a playing sound
+                // is started again, does not get the move sound twice at once.
+                bool castleRook = Board.Tiles[y, x].Piece.Color != Board.CurrentPlayerColor;
                 Board.CurrentPlayerColor = Board.Tiles[y, x].Piece.Color;
                 // A third part is the piece that a promoted pawn becomes.
-                Board.MovePiece(new Point(x, y), new Point(destinationx, destinationy), moveMadeInvoke: false, promotion: squares.ElementAtOrDefault(2));
+                Board.MovePiece(new Point(x, y), new Point(destinationx, destinationy), !castleRook, moveMadeInvoke: false, promotion: squares.ElementAtOrDefault(2));
             }
 
         }
