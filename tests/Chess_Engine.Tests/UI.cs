@@ -11,6 +11,15 @@ namespace Chess_Engine.Tests;
 /// </summary>
 internal static class UI
 {
+    /// <summary>
+    /// Mono's SoundPlayer takes its first sound file slowly, and plays started meanwhile wait and
+    /// then run at once; two plays of one sound side by side crash it. A sound file is loaded
+    /// before the tests play any, as one has been by the time a user makes a move. It has a player
+    /// of its own: the program's players may be loading on the side, and their loads finish on
+    /// this thread.
+    /// </summary>
+    static UI() => new System.Media.SoundPlayer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Audio", "move.wav")).Load();
+
     public static T Find<T>(Control root, Func<T, bool> match) where T : Control
     {
         foreach (Control control in root.Controls)
