@@ -18,6 +18,9 @@ public class RulesTests
         SingleplayerForm.GameMode = GameMode.Human_VS_Human;
     }
 
+    /// <summary>
+    /// Draws a board, then leaves only the given pieces on it.
+    /// </summary>
     private static void Position(params (int y, int x, string piece)[] pieces)
     {
         new BaseGameForm(PieceColor.White).DrawBoard(new Panel());
