@@ -183,7 +183,7 @@ namespace Chess_Engine.Classses
                 //Set all EnPassant to false whos turn is for the oponenet
                 for (int i = 0; i < 8; i++)
                 {
-                    if (Tiles[2, i].Piece.Type != PieceType.Pawn) Tiles[1, i].CanEnPassant = false;
+                    if (Tiles[3, i].Piece.Type != PieceType.Pawn) Tiles[2, i].CanEnPassant = false;
                     if (Tiles[4, i].Piece.Type != PieceType.Pawn) Tiles[5, i].CanEnPassant = false;
                 }
             }
@@ -281,6 +281,7 @@ namespace Chess_Engine.Classses
                 }
             }
 
+            Tiles[king.Y, king.X] = kingPiece;
             return true;
         }
 

@@ -46,6 +46,7 @@ public class RulesTests
         Position((7, 6, "WKing"), (6, 5, "WPawn"), (6, 6, "WPawn"), (6, 7, "WPawn"), (7, 0, "BRook"), (0, 6, "BKing"));
         Assert.Equal(PieceColor.White, Board.KingInCheckColor());
         Assert.True(Board.IsKingCheckmate(PieceColor.White));
+        Assert.Equal(PieceType.King, Board.Tiles[7, 6].Piece.Type);
 
         Position((7, 6, "WKing"), (6, 5, "WPawn"), (6, 6, "WPawn"), (6, 7, "WPawn"), (6, 3, "WRook"), (7, 0, "BRook"), (0, 6, "BKing"));
         Assert.False(Board.IsKingCheckmate(PieceColor.White));
