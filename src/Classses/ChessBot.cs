@@ -49,8 +49,9 @@ namespace Chess_Engine.Classses
                     BotColor = Board.CurrentPlayerColor;
 
                     // Re-checked after the await, since the mode or result may have changed during
-                    // the delay.
-                    if (SingleplayerForm.GameMode != GameMode.Bot_VS_Bot || Board.Checkmate)
+                    // the delay; a clock that ran out meanwhile ends this loop, and the next game
+                    // starts its own.
+                    if (SingleplayerForm.GameMode != GameMode.Bot_VS_Bot || Board.Checkmate || SingleplayerForm.GameState == GameState.Finished)
                         break;
                     MakeMoveBasedOnPoints();
                 }
@@ -137,8 +138,8 @@ namespace Chess_Engine.Classses
             stopwatch.Restart();
 
             Dictionary<Tile, List<string>> allTilesAndMoves = Board.GetAllTilesAndFilteredMoves(BotColor);
-            // Throws if there are no legal moves or the chosen piece has an empty move list,
-            // because Random.Next(0) returns 0 and ElementAt or the indexer then fails.
+            // With no legal move (stalemate) the bot makes none, and the clock ends the game.
+            if (allTilesAndMoves.Count == 0) return;
             KeyValuePair<Tile, string> bestTileAndMove = GetRandomMove(allTilesAndMoves);
 
             foreach (KeyValuePair<Tile, List<string>> tileAndMove in allTilesAndMoves)
@@ -146,9 +147,10 @@ namespace Chess_Engine.Classses
                 foreach (string move in tileAndMove.Value)
                 {
                     Board.GetCoordinates(move, out int destinationY, out int destinationX);
+                    Board.GetCoordinates(bestTileAndMove.Value, out int bestY, out int bestX);
                     // The comparison uses >=, so a later move with an equal value replaces the
                     // current choice; the last equal-valued move wins.
-                    if (!(Board.Tiles[destinationY, destinationX].Piece.NumberOfPoints < bestTileAndMove.Key.Piece.NumberOfPoints))
+                    if (!(Board.Tiles[destinationY, destinationX].Piece.NumberOfPoints < Board.Tiles[bestY, bestX].Piece.NumberOfPoints))
                     {
                         bestTileAndMove = new KeyValuePair<Tile, string>(tileAndMove.Key, move);
                     }
@@ -159,13 +161,9 @@ namespace Chess_Engine.Classses
             Board.MovePiece(new Point(bestTileAndMove.Key.X, bestTileAndMove.Key.Y), new Point(destX, destY), true, true);
 
             stopwatch.Stop();
-            // Elapsed formats as h:mm:ss.fffffff, so the last part after the dot is the
-            // seven-digit tick fraction. Example: "00:00:00.0123456" gives 123456 / 10000 =
-            // 12.3456 ms. Whole seconds are ignored, and if Elapsed is an exact second there is no
-            // dot and [1] throws.
-            string[] result = stopwatch.Elapsed.ToString().Split(":");
-            string milliseconds = result[result.Length - 1].Split(".")[1];
-            executionTimes.Add(float.Parse(milliseconds) / 10000);
+            // The thinking time in milliseconds, whole seconds included: 00:00:01.0123456 gives
+            // 1012.3456 ms.
+            executionTimes.Add((float)stopwatch.Elapsed.TotalMilliseconds);
 
             // Reports the running average first, then the latest time.
             OnMoveDone?.Invoke(executionTimes.Average(), executionTimes.Last());
@@ -175,6 +173,7 @@ namespace Chess_Engine.Classses
         private static void MakeRandomMove()
         {
             Dictionary<Tile, List<string>> allTilesAndMoves = Board.GetAllTilesAndFilteredMoves(BotColor);
+            if (allTilesAndMoves.Count == 0) return;
             KeyValuePair<Tile, List<string>> tileAndMove = allTilesAndMoves.ElementAt(random.Next(allTilesAndMoves.Count));
             Tile tile = tileAndMove.Key;
             List<string> moves = tileAndMove.Value;

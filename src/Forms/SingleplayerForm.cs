@@ -146,9 +146,9 @@ namespace Chess_Engine.Forms
                 MessageBox.Show($"{winner} won by point difference! ({max}-{min})", "Game done!", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
-            // Reloading rebuilds both PlayerTimer instances and redraws the board; GameState stays
-            // Finished here, so in human modes the next move flips it to Started and restarts the
-            // clock.
+            // Reloading rebuilds both PlayerTimer instances and redraws the board; the redraw's
+            // OnMoveMade with number 0 finds GameState Finished, sets it to Started and restarts
+            // the clock for the new game.
             MainForm_Load(null, null);
             Audio.GameEnd.Play();
 

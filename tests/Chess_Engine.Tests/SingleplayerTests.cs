@@ -70,10 +70,22 @@ public class SingleplayerTests : IDisposable
     }
 
     [Fact]
-    public void BotsPlayOnByThemselves()
+    public void BotsPlayOnByThemselvesAndStopWhileTheClocksResultIsShown()
     {
         UI.Button(form, "bot vs bot").PerformClick();
         UI.WaitUntil(() => Board.NumberOfMoves >= 4);
+
+        UI.Answering(() =>
+        {
+            for (int tenth = 0; tenth < 1800; tenth++)
+                UI.Call(form, "TimerPlayer_Tick", null, EventArgs.Empty);
+        }, box =>
+        {
+            int moves = Board.NumberOfMoves;
+            UI.Pump(700);
+            Assert.Equal(moves, Board.NumberOfMoves);
+            box.Close();
+        });
     }
 
     [Fact]
@@ -137,6 +149,16 @@ public class SingleplayerTests : IDisposable
         UI.Move(6, 4, 4, 4);
         UI.WaitUntil(() => Board.NumberOfMoves == 2);
         Assert.Equal(PieceColor.White, Board.CurrentPlayerColor);
+    }
+
+    [Fact]
+    public void TheBotTakesTheMostValuablePieceItCan()
+    {
+        UI.Place((0, 7, "BKing"), (1, 3, "BPawn"), (2, 4, "WQueen"), (5, 0, "BRook"), (6, 0, "WPawn"), (7, 7, "WKing"));
+        UI.Move(7, 7, 7, 6);
+        UI.WaitUntil(() => Board.NumberOfMoves == 2);
+        Assert.Equal((PieceType.Pawn, PieceColor.Black), (TypeAt(2, 4), Board.Tiles[2, 4].Piece.Color));
+        Assert.Equal(PieceType.Pawn, TypeAt(6, 0));
     }
 
     [Fact]
