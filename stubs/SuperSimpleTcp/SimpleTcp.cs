@@ -96,7 +96,7 @@ namespace SuperSimpleTcp
         }
     }
 
-    public class SimpleTcpServer
+    public class SimpleTcpServer : IDisposable
     {
         private readonly TcpListener listener;
         private readonly ConcurrentDictionary<string, TcpClient> clients = new ConcurrentDictionary<string, TcpClient>();
@@ -121,6 +121,16 @@ namespace SuperSimpleTcp
         {
             if (clients.TryGetValue(ipPort, out var client))
                 Connection.Send(client, data);
+        }
+
+        /// <summary>
+        /// Stops listening and closes every client's connection.
+        /// </summary>
+        public void Dispose()
+        {
+            listener.Stop();
+            foreach (var client in clients.Values)
+                client.Close();
         }
 
         private async Task AcceptClientsAsync()

@@ -88,6 +88,9 @@ public class NetworkTests
             peer.Close();
             UI.WaitUntil(() => !board.Visible);
         });
+
+        host.Close();
+        Assert.Throws<SocketException>(() => new TcpClient().Connect(address[0], int.Parse(address[1])));
     }
 
     /// <summary>

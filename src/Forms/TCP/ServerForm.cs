@@ -207,6 +207,7 @@ namespace Chess_Engine.Forms.TCP
             {
                 components.Dispose();
             }
+            if (disposing) server?.Dispose();
             base.Dispose(disposing);
         }
 
