@@ -68,8 +68,9 @@ public partial class MultiplayerForm : BaseGameForm
             // which makes the game local only.
             SendCommand?.Invoke($"move-({move})");
 
-            // The first move made, by either side, starts the game and the timer.
-            if (GameState == GameState.NotStarted)
+            // The first move made, by either side, starts the game and the timer, also in a game
+            // that follows a finished one.
+            if (GameState != GameState.Started)
             {
                 GameState = GameState.Started;
                 TimerPlayer.Start();
@@ -92,9 +93,9 @@ public partial class MultiplayerForm : BaseGameForm
 
         Board.OnUpdateCapturedPiecesUI = (tile) =>
         {
-            // A captured white piece counts for the opponent panel, a black one for the player
-            // panel.
-            if (tile.Piece.Color == PieceColor.White)
+            // A captured piece of this side's colour counts for the opponent panel, one of the
+            // other colour for the player panel.
+            if (tile.Piece.Color == PlayerColor)
             {
                 CapturedPiecesOponent.AddTile(tile);
             }
@@ -116,9 +117,8 @@ public partial class MultiplayerForm : BaseGameForm
         }
         else
         {
-            // Player points mean white, matching the host as white; on the joining side this label
-            // may name the wrong color.
-            string winner = CapturedPiecesPlayer.Points > CapturedPiecesOponent.Points ? "White" : "Black";
+            // Player points are this side's colour: White on the host, Black on the joining side.
+            string winner = (CapturedPiecesPlayer.Points > CapturedPiecesOponent.Points ? PlayerColor : Board.GetOponenetColor(PlayerColor)).ToString();
 
             // Min and max give the score loser first in the text, e.g. 7 and 3 show as "(7-3)".
             int minPoints = Math.Min(CapturedPiecesPlayer.Points, CapturedPiecesOponent.Points);

@@ -143,6 +143,14 @@ public class NetworkTests
         UI.WaitUntil(() => Board.Tiles[4, 4].Piece.Type == PieceType.Pawn);
         UI.Move(1, 4, 3, 4);
         Assert.Equal("move-(1;4|3;4)", Read(host));
+
+        Send(host, "move-(6;3|4;3)");
+        UI.WaitUntil(() => Board.Tiles[4, 3].Piece.Type == PieceType.Pawn);
+        UI.Move(3, 4, 4, 3);
+        Assert.Equal("move-(3;4|4;3)", Read(host));
+        // Black's own capture counts for this side, and a1 is drawn on its right, h1 on its left.
+        Assert.Equal(("1pts", "0pts"), (UI.Field<Label>(board, "LabelPointsPlayer").Text, UI.Field<Label>(board, "LabelPointsOponent").Text));
+        Assert.True(Board.Tiles[7, 0].Left > Board.Tiles[7, 7].Left);
     }, (host, joiner) =>
     {
         Send(host, "hello");

@@ -128,8 +128,8 @@ namespace Chess_Engine.Forms.Utils
 
             Tile[,] tiles = new Tile[8, 8];
             // For black, rank index 7 (white's back rank) is drawn first, at the top of the panel,
-            // so black's pieces are nearest the player. The tiles array keeps the same indexing
-            // either way.
+            // and file h on the left, so black's pieces are nearest the player. The tiles array
+            // keeps the same indexing either way.
             if (PlayerColor == PieceColor.Black)
             {
                 for (int rank = 7; rank >= 0; rank--)
@@ -207,7 +207,7 @@ namespace Chess_Engine.Forms.Utils
                 var tile = new Tile(PieceImages[imageName], imageName,
                     ranks[i].ToString(), files[file].ToString(), tileColor)
                 {
-                    Location = new(location.X + i * tileSizeLength, location.Y),
+                    Location = new(location.X + (PlayerColor == PieceColor.Black ? 7 - i : i) * tileSizeLength, location.Y),
                     Size = new(tileSizeLength, tileSizeLength),
                     Y = file,
                     X = i,
