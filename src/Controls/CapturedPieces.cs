@@ -62,6 +62,7 @@ namespace Chess_Engine.Controls
         public void Reset()
         {
             // Reset puts the next image back at the top left and the total back to zero.
+            foreach (Control box in PanelImages.Controls.Cast<Control>().ToList()) box.Dispose();
             PanelImages.Controls.Clear();
             Tiles = new List<Tile>();
             Points = 0;

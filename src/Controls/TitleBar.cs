@@ -85,6 +85,7 @@ namespace Chess_Engine.Controls
                 {
                     // The picture box gets its own new Bitmap copy of the image. A null value
                     // leaves the previous picture in place.
+                    PictureBoxMain.Image?.Dispose();
                     PictureBoxMain.Image = new Bitmap(image);
                 }
             }
@@ -207,7 +208,7 @@ namespace Chess_Engine.Controls
         {
             if (ParentForm != null)
             {
-                ParentForm.WindowState = FormWindowState.Maximized;
+                ParentForm.WindowState = ParentForm.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
             }
         }
 

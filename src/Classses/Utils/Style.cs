@@ -10,13 +10,15 @@ namespace Chess_Engine.Classses.Utils
         /// </summary>
         internal static void SetRoundedCorners(this Control control, int radius)
         {
-            GraphicsPath path = new();
+            using GraphicsPath path = new();
             path.AddArc(0, 0, radius, radius, 180, 90);
             path.AddArc(control.Width - radius, 0, radius, radius, 270, 90);
             path.AddArc(control.Width - radius, control.Height - radius, radius, radius, 0, 90);
             path.AddArc(0, control.Height - radius, radius, radius, 90, 90);
             path.CloseFigure();
+            var previousRegion = control.Region;
             control.Region = new Region(path);
+            previousRegion?.Dispose();
 
 
             // Buttons also get the shared hover handlers; each call adds them again.
@@ -48,7 +50,7 @@ namespace Chess_Engine.Classses.Utils
                 e.Graphics.Clear(control.BackColor);
                 TextRenderer.DrawText(e.Graphics, control.Text, control.Font, control.ClientRectangle, control.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 
-                GraphicsPath path = new();
+                using GraphicsPath path = new();
                 Rectangle rectangle = control.ClientRectangle;
                 int borderWidth = 1;
                 path.AddArc(rectangle.X + borderWidth, rectangle.Y + borderWidth, radius, radius, 180, 90);
@@ -71,9 +73,9 @@ namespace Chess_Engine.Classses.Utils
                 Graphics graphics = e.Graphics;
                 // The pen is fully transparent, so the outline draws nothing visible; its width
                 // only shrinks the rectangle by one pixel.
-                Pen pen = new Pen(Color.FromArgb(0,0,0,0), 1);
+                using Pen pen = new Pen(Color.FromArgb(0,0,0,0), 1);
                 Rectangle rectangle = new Rectangle(0, 0, control.Width - (int)pen.Width, control.Height - (int)pen.Width);
-                var brush = new LinearGradientBrush(rectangle, first, second, mode);
+                using var brush = new LinearGradientBrush(rectangle, first, second, mode);
                 graphics.FillRectangle(brush,  rectangle);
                 graphics.DrawRectangle(pen, rectangle);
             };
