@@ -173,7 +173,6 @@ namespace Chess_Engine.Classses
         private static void MakeRandomMove()
         {
             Dictionary<Tile, List<string>> allTilesAndMoves = Board.GetAllTilesAndFilteredMoves(BotColor);
-            if (allTilesAndMoves.Count == 0) return;
             KeyValuePair<Tile, List<string>> tileAndMove = allTilesAndMoves.ElementAt(random.Next(allTilesAndMoves.Count));
             Tile tile = tileAndMove.Key;
             List<string> moves = tileAndMove.Value;
