@@ -18,8 +18,8 @@ namespace Chess_Engine.Controls
         private void InitializeComponent()
         {
             PictureBoxPiece = new PictureBox();
-            LabelFile = new Label();
             LabelRank = new Label();
+            LabelFile = new Label();
             ((System.ComponentModel.ISupportInitialize)PictureBoxPiece).BeginInit();
             SuspendLayout();
             // 
@@ -34,35 +34,35 @@ namespace Chess_Engine.Controls
             PictureBoxPiece.TabStop = false;
             PictureBoxPiece.Click += PictureBoxPiece_Click;
             // 
-            // LabelFile
-            // 
-            LabelFile.AutoSize = true;
-            LabelFile.Font = new Font("JetBrains Mono", 9F, FontStyle.Bold, GraphicsUnit.Point);
-            LabelFile.ForeColor = Color.FromArgb(238, 216, 192);
-            LabelFile.Location = new Point(0, 0);
-            LabelFile.Name = "LabelFile";
-            LabelFile.Size = new Size(14, 16);
-            LabelFile.TabIndex = 2;
-            LabelFile.Text = "A";
-            // 
             // LabelRank
             // 
             LabelRank.AutoSize = true;
             LabelRank.Font = new Font("JetBrains Mono", 9F, FontStyle.Bold, GraphicsUnit.Point);
             LabelRank.ForeColor = Color.FromArgb(238, 216, 192);
-            LabelRank.Location = new Point(46, 0);
+            LabelRank.Location = new Point(0, 0);
             LabelRank.Name = "LabelRank";
             LabelRank.Size = new Size(14, 16);
-            LabelRank.TabIndex = 3;
+            LabelRank.TabIndex = 2;
             LabelRank.Text = "A";
+            // 
+            // LabelFile
+            // 
+            LabelFile.AutoSize = true;
+            LabelFile.Font = new Font("JetBrains Mono", 9F, FontStyle.Bold, GraphicsUnit.Point);
+            LabelFile.ForeColor = Color.FromArgb(238, 216, 192);
+            LabelFile.Location = new Point(46, 0);
+            LabelFile.Name = "LabelFile";
+            LabelFile.Size = new Size(14, 16);
+            LabelFile.TabIndex = 3;
+            LabelFile.Text = "A";
             // 
             // Tile
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.FromArgb(92, 64, 51);
-            Controls.Add(LabelFile);
             Controls.Add(LabelRank);
+            Controls.Add(LabelFile);
             Controls.Add(PictureBoxPiece);
             Name = "Tile";
             Size = new Size(60, 60);
@@ -74,7 +74,7 @@ namespace Chess_Engine.Controls
         #endregion
 
         private PictureBox PictureBoxPiece;
-        private Label LabelFile;
         private Label LabelRank;
+        private Label LabelFile;
     }
 }

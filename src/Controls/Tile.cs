@@ -21,8 +21,8 @@ namespace Chess_Engine.Controls
         public TileType Type { get; set; }
         public int Y { get; set; } = 0;
         public int X { get; set; } = 0;
-        public string Rank { get; set; } = "";
         public string File { get; set; } = "";
+        public string Rank { get; set; } = "";
         public Piece Piece { get; set; } = new("", "");
 
         public Action OnMovePiece { get; set; } = null;
@@ -36,8 +36,8 @@ namespace Chess_Engine.Controls
         {
             InitializeComponent();
             Image = tile.Image;
-            Rank = tile.Rank;
             File = tile.File;
+            Rank = tile.Rank;
             OriginalTileColor = tile.OriginalTileColor;
             Type = tile.Type;
             Piece = new Piece(tile.Piece);
@@ -48,43 +48,43 @@ namespace Chess_Engine.Controls
             Y = tile.Y;
         }
 
-        public Tile(Piece piece, string rank, string file)
+        public Tile(Piece piece, string file, string rank)
         {
             InitializeComponent();
             Image = null;
-            Rank = rank;
             File = file;
-            LabelFile.Text = File;
+            Rank = rank;
             LabelRank.Text = Rank;
-            LabelFile.Visible = Rank == "a";
-            LabelRank.Visible = File == "1";
+            LabelFile.Text = File;
+            LabelRank.Visible = File == "a";
+            LabelFile.Visible = Rank == "1";
             Piece = piece;
         }
 
-        public Tile(Image image, string pieceType, string rank, string file, Color tileColor)
+        public Tile(Image image, string pieceType, string file, string rank, Color tileColor)
         {
             InitializeComponent();
 
             Image = image;
-            Rank = rank;
             File = file;
+            Rank = rank;
 
             BackColor = tileColor;
             OriginalTileColor = tileColor;
 
-            var tileb = BaseGameForm.GetColorValue("Black");
+            var blackValues = BaseGameForm.GetColorValue("Black");
 
             // Any color that does not match the "Black" setting exactly is marked Dark, and only
             // an exact match counts as Light.
-            Type = tileColor.R != tileb[0] || tileColor.G != tileb[1] || tileColor.B != tileb[2] ? TileType.Dark : TileType.Light;
+            Type = tileColor.R != blackValues[0] || tileColor.G != blackValues[1] || tileColor.B != blackValues[2] ? TileType.Dark : TileType.Light;
 
-            var type = BaseGameForm.GetColorValue(Type == TileType.Dark ? "Black" : "White");
+            var labelValues = BaseGameForm.GetColorValue(Type == TileType.Dark ? "Black" : "White");
             // The fourth value from GetColorValue is used as the alpha of the coordinate labels.
-            LabelFile.ForeColor = LabelRank.ForeColor = Color.FromArgb(type[3], type[0], type[1], type[2]);
-            LabelFile.Text = File;
+            LabelRank.ForeColor = LabelFile.ForeColor = Color.FromArgb(labelValues[3], labelValues[0], labelValues[1], labelValues[2]);
             LabelRank.Text = Rank;
-            LabelFile.Visible = Rank == "a";
-            LabelRank.Visible = File == "1";
+            LabelFile.Text = File;
+            LabelRank.Visible = File == "a";
+            LabelFile.Visible = Rank == "1";
             if (pieceType != "EMPTY")
             {
                 Piece = new Piece(pieceType, "");

@@ -12,13 +12,13 @@ namespace Chess_Engine.Forms.Utils
         /// Indexed by the tiles array's first index: row 0 is rank 8 and row 7 is rank 1, so the
         /// top row in white's view shows "8".
         /// </summary>
-        internal static readonly string files = "87654321";
+        internal static readonly string ranks = "87654321";
 
 
         /// <summary>
         /// Indexed by the column number: column 0 is file a and column 7 is file h.
         /// </summary>
-        internal static readonly string ranks = "abcdefgh";
+        internal static readonly string files = "abcdefgh";
 
 
         internal double screenScaling = 1.0;
@@ -177,17 +177,17 @@ namespace Chess_Engine.Forms.Utils
         }
 
         /// <summary>
-        /// The parameter named file is the row index into files and tiles. It also decides which
-        /// pieces start on the row: 0 and 1 are black, 6 and 7 are white.
+        /// The rank is the row index into ranks and tiles. It also decides which pieces start on
+        /// the row: 0 and 1 are black, 6 and 7 are white.
         /// </summary>
         private void DrawRank(Panel panelBoard, Tile[,] tiles,
-            int file, Point location)
+            int rank, Point location)
         {
             for (int i = 0; i < 8; i++)
             {
                 // Colors alternate by row plus column parity, so (0,0) at a8 is the light color.
                 List<int> tileColorValues =
-                    GetColorValue((file + i) % 2 == 0 ? "White" : "Black");
+                    GetColorValue((rank + i) % 2 == 0 ? "White" : "Black");
 
 
                 Color tileColor = Color.FromArgb(
@@ -196,7 +196,7 @@ namespace Chess_Engine.Forms.Utils
                     tileColorValues[1],
                     tileColorValues[2]);
 
-                string imageName = file switch
+                string imageName = rank switch
                 {
                     0 => "B" + MainLineElements[i],
                     1 => "BPawn",
@@ -205,14 +205,14 @@ namespace Chess_Engine.Forms.Utils
                     _ => "EMPTY",
                 };
                 var tile = new Tile(PieceImages[imageName], imageName,
-                    ranks[i].ToString(), files[file].ToString(), tileColor)
+                    files[i].ToString(), ranks[rank].ToString(), tileColor)
                 {
                     Location = new(location.X + (PlayerColor == PieceColor.Black ? 7 - i : i) * tileSizeLength, location.Y),
                     Size = new(tileSizeLength, tileSizeLength),
-                    Y = file,
+                    Y = rank,
                     X = i,
                 };
-                tiles[file, i] = tile;
+                tiles[rank, i] = tile;
                 panelBoard.Controls.Add(tile);
             }
         }
