@@ -267,7 +267,6 @@ namespace Chess_Engine.Classses
             var king = GetTile(PieceType.King, kingColor);
             var kingMoves = king.GetPossibleMoves();
 
-            var kingPiece = Tiles[king.Y, king.X];
             // The king's square is emptied so sliding attackers are not blocked by the king itself
             // when testing escape squares behind it.
             Tiles[king.Y, king.X] = new();
@@ -276,12 +275,12 @@ namespace Chess_Engine.Classses
             {
                 if (KingInCheckColor(kingColor, item) != kingColor)
                 {
-                    Tiles[king.Y, king.X] = kingPiece;
+                    Tiles[king.Y, king.X] = king;
                     return false;
                 }
             }
 
-            Tiles[king.Y, king.X] = kingPiece;
+            Tiles[king.Y, king.X] = king;
             return true;
         }
 

@@ -213,12 +213,12 @@ namespace Chess_Engine.Classses
                 // the pawn is still on its starting row.
                 if (y == startPosition)
                 {
-                    int muchNewY = y + (2 * direction);
+                    int twoStepsY = y + (2 * direction);
                     // No bounds check is needed here, since rows 6 and 1 plus two steps stay
                     // between 3 and 4.
-                    if (tiles[muchNewY, x].Piece.Color == PieceColor.UNKNOWN)
+                    if (tiles[twoStepsY, x].Piece.Color == PieceColor.UNKNOWN)
                     {
-                        moves.Add($"{muchNewY};{x}");
+                        moves.Add($"{twoStepsY};{x}");
                     }
                 }
             }

@@ -13,8 +13,8 @@ namespace Chess_Engine.Classses
         private readonly Action onTimerDone;
 
         private int minutes = 0;
-        private int secondes = 0;
-        private int milisecondes = 0;
+        private int seconds = 0;
+        private int tenths = 0;
 
         public PlayerTimer()
         {
@@ -28,39 +28,39 @@ namespace Chess_Engine.Classses
         public PlayerTimer(Label _timerLabel, Action _onTimerDone, string timeValues)
         {
             minutes = int.Parse(timeValues.Split(":")[0]);
-            secondes = int.Parse(timeValues.Split(":")[1]);
-            milisecondes = int.Parse(timeValues.Split(":")[2]);
+            seconds = int.Parse(timeValues.Split(":")[1]);
+            tenths = int.Parse(timeValues.Split(":")[2]);
 
             timerLabel = _timerLabel;
             timerLabel.ForeColor = Color.FromArgb(173, 151, 148);
             onTimerDone = _onTimerDone;
 
-            timerLabel.Text = $"{FormatTime(minutes)}:{FormatTime(secondes)}.{milisecondes}";
+            timerLabel.Text = $"{FormatTime(minutes)}:{FormatTime(seconds)}.{tenths}";
         }
 
         public void UpdateTime()
         {
             // Borrows downwards: 1:00.0 becomes 0:59.9.
-            milisecondes--;
-            if(milisecondes <= -1)
+            tenths--;
+            if(tenths <= -1)
             {
-                milisecondes = 9;
-                secondes--;
+                tenths = 9;
+                seconds--;
             }
-            if(secondes <= -1)
+            if(seconds <= -1)
             {
-                secondes = 59;
+                seconds = 59;
                 minutes--;
             }
 
-            timerLabel.Text = $"{FormatTime(minutes)}:{FormatTime(secondes)}.{milisecondes}";
+            timerLabel.Text = $"{FormatTime(minutes)}:{FormatTime(seconds)}.{tenths}";
 
             // Under 15 seconds the label turns red; the callback fires only when it reaches
             // exactly 0:00.0, after the label is written, so a clock that it starts keeps its own.
-            if(minutes == 0 && secondes < 15)
+            if(minutes == 0 && seconds < 15)
             {
                 timerLabel.ForeColor = Color.Red;
-                if(secondes == 0 && milisecondes == 0)
+                if(seconds == 0 && tenths == 0)
                 {
                     onTimerDone?.Invoke();
                 }  
