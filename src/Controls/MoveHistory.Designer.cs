@@ -17,25 +17,25 @@ namespace Chess_Engine.Controls
 
         private void InitializeComponent()
         {
-            panel1 = new Panel();
+            PanelMoves = new Panel();
             PictureBoxWhite = new PictureBox();
-            pictureBox1 = new PictureBox();
-            listBox1 = new ListBox();
-            listBox2 = new ListBox();
-            panel1.SuspendLayout();
+            PictureBoxBlack = new PictureBox();
+            ListBoxWhite = new ListBox();
+            ListBoxBlack = new ListBox();
+            PanelMoves.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)PictureBoxWhite).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)PictureBoxBlack).BeginInit();
             SuspendLayout();
             // 
-            // panel1
+            // PanelMoves
             // 
-            panel1.Controls.Add(listBox2);
-            panel1.Controls.Add(listBox1);
-            panel1.Dock = DockStyle.Bottom;
-            panel1.Location = new Point(0, 24);
-            panel1.Name = "panel1";
-            panel1.Size = new Size(150, 232);
-            panel1.TabIndex = 0;
+            PanelMoves.Controls.Add(ListBoxBlack);
+            PanelMoves.Controls.Add(ListBoxWhite);
+            PanelMoves.Dock = DockStyle.Bottom;
+            PanelMoves.Location = new Point(0, 24);
+            PanelMoves.Name = "PanelMoves";
+            PanelMoves.Size = new Size(150, 232);
+            PanelMoves.TabIndex = 0;
             // 
             // PictureBoxWhite
             // 
@@ -47,66 +47,66 @@ namespace Chess_Engine.Controls
             PictureBoxWhite.TabIndex = 1;
             PictureBoxWhite.TabStop = false;
             // 
-            // pictureBox1
+            // PictureBoxBlack
             // 
-            pictureBox1.Image = Properties.Resources.BQueen;
-            pictureBox1.Location = new Point(100, 0);
-            pictureBox1.Name = "pictureBox1";
-            pictureBox1.Size = new Size(25, 25);
-            pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
-            pictureBox1.TabIndex = 2;
-            pictureBox1.TabStop = false;
+            PictureBoxBlack.Image = Properties.Resources.BQueen;
+            PictureBoxBlack.Location = new Point(100, 0);
+            PictureBoxBlack.Name = "PictureBoxBlack";
+            PictureBoxBlack.Size = new Size(25, 25);
+            PictureBoxBlack.SizeMode = PictureBoxSizeMode.Zoom;
+            PictureBoxBlack.TabIndex = 2;
+            PictureBoxBlack.TabStop = false;
             // 
-            // listBox1
+            // ListBoxWhite
             // 
-            listBox1.BackColor = Color.FromArgb(28, 23, 23);
-            listBox1.BorderStyle = BorderStyle.None;
-            listBox1.Dock = DockStyle.Left;
-            listBox1.Font = new Font("SF Mono", 12F, FontStyle.Regular, GraphicsUnit.Point);
-            listBox1.ForeColor = Color.FromArgb(173, 151, 148);
-            listBox1.FormattingEnabled = true;
-            listBox1.ItemHeight = 19;
-            listBox1.Location = new Point(0, 0);
-            listBox1.Name = "listBox1";
-            listBox1.Size = new Size(75, 232);
-            listBox1.TabIndex = 0;
+            ListBoxWhite.BackColor = Color.FromArgb(28, 23, 23);
+            ListBoxWhite.BorderStyle = BorderStyle.None;
+            ListBoxWhite.Dock = DockStyle.Left;
+            ListBoxWhite.Font = new Font("SF Mono", 12F, FontStyle.Regular, GraphicsUnit.Point);
+            ListBoxWhite.ForeColor = Color.FromArgb(173, 151, 148);
+            ListBoxWhite.FormattingEnabled = true;
+            ListBoxWhite.ItemHeight = 19;
+            ListBoxWhite.Location = new Point(0, 0);
+            ListBoxWhite.Name = "ListBoxWhite";
+            ListBoxWhite.Size = new Size(75, 232);
+            ListBoxWhite.TabIndex = 0;
             // 
-            // listBox2
+            // ListBoxBlack
             // 
-            listBox2.BackColor = Color.FromArgb(28, 23, 23);
-            listBox2.BorderStyle = BorderStyle.None;
-            listBox2.Dock = DockStyle.Fill;
-            listBox2.Font = new Font("SF Mono", 12F, FontStyle.Regular, GraphicsUnit.Point);
-            listBox2.ForeColor = Color.FromArgb(173, 151, 148);
-            listBox2.FormattingEnabled = true;
-            listBox2.ItemHeight = 19;
-            listBox2.Location = new Point(75, 0);
-            listBox2.Name = "listBox2";
-            listBox2.Size = new Size(75, 232);
-            listBox2.TabIndex = 1;
+            ListBoxBlack.BackColor = Color.FromArgb(28, 23, 23);
+            ListBoxBlack.BorderStyle = BorderStyle.None;
+            ListBoxBlack.Dock = DockStyle.Fill;
+            ListBoxBlack.Font = new Font("SF Mono", 12F, FontStyle.Regular, GraphicsUnit.Point);
+            ListBoxBlack.ForeColor = Color.FromArgb(173, 151, 148);
+            ListBoxBlack.FormattingEnabled = true;
+            ListBoxBlack.ItemHeight = 19;
+            ListBoxBlack.Location = new Point(75, 0);
+            ListBoxBlack.Name = "ListBoxBlack";
+            ListBoxBlack.Size = new Size(75, 232);
+            ListBoxBlack.TabIndex = 1;
             // 
             // MoveHistory
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.FromArgb(28, 23, 23);
-            Controls.Add(pictureBox1);
+            Controls.Add(PictureBoxBlack);
             Controls.Add(PictureBoxWhite);
-            Controls.Add(panel1);
+            Controls.Add(PanelMoves);
             Name = "MoveHistory";
             Size = new Size(150, 256);
-            panel1.ResumeLayout(false);
+            PanelMoves.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)PictureBoxWhite).EndInit();
-            ((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
+            ((System.ComponentModel.ISupportInitialize)PictureBoxBlack).EndInit();
             ResumeLayout(false);
         }
 
         #endregion
 
-        private Panel panel1;
+        private Panel PanelMoves;
         private PictureBox PictureBoxWhite;
-        private PictureBox pictureBox1;
-        private ListBox listBox1;
-        private ListBox listBox2;
+        private PictureBox PictureBoxBlack;
+        private ListBox ListBoxWhite;
+        private ListBox ListBoxBlack;
     }
 }

@@ -11,13 +11,13 @@ namespace Chess_Engine.Controls
 
         public void AddMove(PieceColor color, string move)
         {
-            (color == PieceColor.White ? listBox1 : listBox2).Items.Add(move);
+            (color == PieceColor.White ? ListBoxWhite : ListBoxBlack).Items.Add(move);
         }
 
         public void Clear()
         {
-            listBox1.Items.Clear();
-            listBox2.Items.Clear();
+            ListBoxWhite.Items.Clear();
+            ListBoxBlack.Items.Clear();
         }
     }
 }

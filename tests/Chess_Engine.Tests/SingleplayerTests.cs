@@ -251,12 +251,12 @@ public class SingleplayerTests : IDisposable
         UI.Move(6, 4, 4, 4);
         UI.Move(1, 4, 3, 4);
         var history = UI.Field<MoveHistory>(form, "MoveHistory");
-        Assert.Equal(new object[] { "6;4|4;4" }, UI.Field<ListBox>(history, "listBox1").Items.Cast<object>());
-        Assert.Equal(new object[] { "1;4|3;4" }, UI.Field<ListBox>(history, "listBox2").Items.Cast<object>());
+        Assert.Equal(new object[] { "6;4|4;4" }, UI.Field<ListBox>(history, "ListBoxWhite").Items.Cast<object>());
+        Assert.Equal(new object[] { "1;4|3;4" }, UI.Field<ListBox>(history, "ListBoxBlack").Items.Cast<object>());
 
         UI.Button(form, "reset game").PerformClick();
-        Assert.Empty(UI.Field<ListBox>(history, "listBox1").Items);
-        Assert.Empty(UI.Field<ListBox>(history, "listBox2").Items);
+        Assert.Empty(UI.Field<ListBox>(history, "ListBoxWhite").Items);
+        Assert.Empty(UI.Field<ListBox>(history, "ListBoxBlack").Items);
     }
 
     [Fact]
