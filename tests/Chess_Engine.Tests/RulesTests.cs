@@ -5,7 +5,7 @@ using Chess_Engine.Forms.Utils;
 namespace Chess_Engine.Tests;
 
 /// <summary>
-/// The rules that the board's jobs rest on, on positions set up on a drawn board.
+/// The rules that play on the board rests on, on positions set up on a drawn board.
 /// </summary>
 public class RulesTests
 {
