@@ -25,8 +25,8 @@ namespace Chess_Engine.Forms.Utils
 
             if (command.StartsWith("move"))
             {
-                // Drops the last character, then splits on "-(". For example, "move-(e2|e4)" gives
-                // "e2|e4".
+                // Drops the last character, then splits on "-(". For example, "move-(6;4|4;4)" gives
+                // "6;4|4;4".
                 var commandParts = command.Remove(command.Length - 1, 1).Split("-(");
                 if (commandParts.Length < 2)
                 {
